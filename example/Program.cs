@@ -53,7 +53,7 @@ public class Program
 		animation.HeliBlast = Named<AudioClip>("HeliBlast");
 		heli.AddComponent<Renderer>();
 		heli.AddComponent<Collider>();
-		foreach (string name in new[] { "Ston", "Ballon1", "Ballon2" })
+		foreach (string name in new[] { "Ston", "Ballon1", "Ballon2", "Ballon3" })
 		{
 			Prefab(name).AddComponent<Collider>();
 		}

@@ -22,7 +22,7 @@ public class Silling : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider myTrig)
 	{
-		if (myTrig.gameObject.name == "Ballon1(Clone)" || myTrig.gameObject.name == "Ballon2(Clone)" || myTrig.gameObject.name == "Ballon2(Clone)")
+		if (myTrig.gameObject.name == "Ballon1(Clone)" || myTrig.gameObject.name == "Ballon2(Clone)" || myTrig.gameObject.name == "Ballon3(Clone)")
 		{
 			// Uses Destroy rather than a pool despawn, so the object is removed outright.
 			Object.Destroy(myTrig.gameObject);

@@ -149,8 +149,9 @@ public class GameTests
 	[Fact]
 	public void TheCeilingRemovesBalloons()
 	{
-		Play("click 0 0", "put Ballon1 0 6");
+		Play("click 0 0", "put Ballon1 0 6", "put Ballon3 0 6");
 		Assert.Empty(All("Ballon1(Clone)"));
+		Assert.Empty(All("Ballon3(Clone)"));
 	}
 
 	[Fact]

@@ -98,12 +98,9 @@ public class LevelChange : MonoBehaviour
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = ForthBack;
 				// Every frame in this band puts the Level object's x at this fixed value.
-				float x = 0.08008581f;
 				Vector3 position = GameObject.Find("Level").transform.position;
-				float num;
-				position.x = (num = x);
-				Vector3 vector;
-				GameObject.Find("Level").transform.position = (vector = position);
+				position.x = 0.08008581f;
+				GameObject.Find("Level").transform.position = position;
 				Ball.levelCnt = 10;
 			}
 		}

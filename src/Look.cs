@@ -64,22 +64,14 @@ public class Look : MonoBehaviour
 			// These component writes are overwritten by the Euler rotation further down, so only
 			// that final rotation holds each frame.
 			Quaternion rotation = base.transform.rotation;
-			float num;
-			rotation.x = (num = 15.19085f);
-			Quaternion quaternion;
-			base.transform.rotation = (quaternion = rotation);
-			float y = 299.045f;
-			Quaternion rotation2 = (rotation = base.transform.rotation);
-			Quaternion quaternion2;
-			rotation2.y = (y = y);
-			Quaternion quaternion3;
-			base.transform.rotation = (quaternion3 = rotation2);
-			float num2 = 340.1716f;
-			Quaternion rotation3 = (rotation2 = base.transform.rotation);
-			Quaternion quaternion4;
-			rotation3.z = (num2 = num2);
-			Quaternion quaternion5;
-			base.transform.rotation = (quaternion5 = rotation3);
+			rotation.x = 15.19085f;
+			base.transform.rotation = rotation;
+			rotation = base.transform.rotation;
+			rotation.y = 299.045f;
+			base.transform.rotation = rotation;
+			rotation = base.transform.rotation;
+			rotation.z = 340.1716f;
+			base.transform.rotation = rotation;
 			dis = Vector3.Distance(GameObject.Find("Main Camera").transform.position, base.transform.position);
 			object_pos = Camera.main.WorldToScreenPoint(target.position);
 			mouse_pos.x = mouse_pos.x - object_pos.x;

@@ -18,7 +18,7 @@ public class Ball : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale != 1) && myTime > 0)
+		if (Time.timeScale == 1 && myTime > 0)
 		{
 			elapsed += Time.deltaTime;
 			if (elapsed >= 1f)

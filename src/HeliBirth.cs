@@ -25,10 +25,10 @@ public class HeliBirth : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale != 1))
+		if (Time.timeScale == 1)
 		{
 			float num = UnityEngine.Random.Range(-0.4f, 3.37f);
-			if (!(Time.time < (float)nextBirth))
+			if (Time.time >= nextBirth)
 			{
 				// The spawn time is cut to whole seconds, so at Time.time 5.7 the next spawn comes
 				// at 17.

@@ -36,7 +36,7 @@ public class HelicopterAnimantion : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale != 1))
+		if (Time.timeScale == 1)
 		{
 			base.transform.Translate(new Vector3(-1, 0, 0) * Time.deltaTime);
 			// With an empty texture array, both the flipbook and the off-screen despawn are
@@ -48,7 +48,7 @@ public class HelicopterAnimantion : MonoBehaviour
 				int num = (int)(Time.time / changeInterval);
 				num %= Extensions.get_length(textures);
 				GetComponent<Renderer>().material.mainTexture = textures[num];
-				if (!(base.transform.position.x >= -15f))
+				if (base.transform.position.x < -15f)
 				{
 					PoolManager.Despawn(gameObject);
 				}

@@ -45,11 +45,11 @@ public class LevelChange : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale != 1))
+		if (Time.timeScale == 1)
 		{
 			// Each band includes its lower bound and excludes its upper one. At 540 or above no
 			// branch runs and the level stays unchanged; 539 gives level 2.
-			if (!(Ball.myTime >= 540) && !(Ball.myTime < 480))
+			if (Ball.myTime < 540 && Ball.myTime >= 480)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = SeccondBack;
 				Ball.levelCnt = 2;
@@ -58,43 +58,43 @@ public class LevelChange : MonoBehaviour
 					Application.LoadLevel(1);
 				}
 			}
-			else if (!(Ball.myTime >= 480) && !(Ball.myTime < 420))
+			else if (Ball.myTime < 480 && Ball.myTime >= 420)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = ThirdBack;
 				Ball.levelCnt = 3;
 			}
-			else if (!(Ball.myTime >= 420) && !(Ball.myTime < 360))
+			else if (Ball.myTime < 420 && Ball.myTime >= 360)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = ForthBack;
 				Ball.levelCnt = 4;
 			}
-			else if (!(Ball.myTime >= 360) && !(Ball.myTime < 300))
+			else if (Ball.myTime < 360 && Ball.myTime >= 300)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = FifthBack;
 				Ball.levelCnt = 5;
 			}
-			else if (!(Ball.myTime >= 300) && !(Ball.myTime < 240))
+			else if (Ball.myTime < 300 && Ball.myTime >= 240)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = SixthBack;
 				Ball.levelCnt = 6;
 			}
-			else if (!(Ball.myTime >= 240) && !(Ball.myTime < 180))
+			else if (Ball.myTime < 240 && Ball.myTime >= 180)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = SeventhBack;
 				Ball.levelCnt = 7;
 			}
-			else if (!(Ball.myTime >= 180) && !(Ball.myTime < 120))
+			else if (Ball.myTime < 180 && Ball.myTime >= 120)
 			{
 				// Levels 8 to 10 reuse the second, third and fourth backgrounds.
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = SeccondBack;
 				Ball.levelCnt = 8;
 			}
-			else if (!(Ball.myTime >= 120) && !(Ball.myTime < 60))
+			else if (Ball.myTime < 120 && Ball.myTime >= 60)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = ThirdBack;
 				Ball.levelCnt = 9;
 			}
-			else if (!(Ball.myTime >= 60) && !(Ball.myTime < 1))
+			else if (Ball.myTime < 60 && Ball.myTime >= 1)
 			{
 				GameObject.Find("FrontWall").GetComponent<Renderer>().material.mainTexture = ForthBack;
 				// Every frame in this band puts the Level object's x at this fixed value.

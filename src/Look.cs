@@ -58,7 +58,7 @@ public class Look : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale != 1))
+		if (Time.timeScale == 1)
 		{
 			mouse_pos = Input.mousePosition;
 			// These component writes are overwritten by the Euler rotation further down, so only

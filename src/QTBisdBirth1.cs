@@ -41,15 +41,15 @@ public class QTBisdBirth1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale != 1))
+		if (Time.timeScale == 1)
 		{
 			// The height is drawn every frame, even when nothing spawns.
 			float num = UnityEngine.Random.Range(-0.4f, 3.37f);
 			// Each band excludes its lower bound and includes its upper one. 600 down to 541 spawn
 			// Bird1, and 540 spawns Bird2. Above 600, or at 1 and below, nothing spawns.
-			if (!(Ball.myTime > 600) && !(Ball.myTime <= 540))
+			if (Ball.myTime <= 600 && Ball.myTime > 540)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					// The spawn time is cut to whole seconds, so at Time.time 7.6 the next spawn
 					// comes at 10.
@@ -67,9 +67,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 540) && !(Ball.myTime <= 480))
+			else if (Ball.myTime <= 540 && Ball.myTime > 480)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					GameObject gameObject = PoolManager.Spawn("Bird2");
@@ -83,9 +83,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 480) && !(Ball.myTime <= 420))
+			else if (Ball.myTime <= 480 && Ball.myTime > 420)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					GameObject gameObject = PoolManager.Spawn("Bird3");
@@ -99,9 +99,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 420) && !(Ball.myTime <= 360))
+			else if (Ball.myTime <= 420 && Ball.myTime > 360)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					GameObject gameObject = PoolManager.Spawn("Bird4");
@@ -115,9 +115,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 360) && !(Ball.myTime <= 300))
+			else if (Ball.myTime <= 360 && Ball.myTime > 300)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					// Bands five to seven use Bird7, Bird6 and Bird5, in that order.
@@ -132,9 +132,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 300) && !(Ball.myTime <= 240))
+			else if (Ball.myTime <= 300 && Ball.myTime > 240)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					GameObject gameObject = PoolManager.Spawn("Bird6");
@@ -148,9 +148,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 240) && !(Ball.myTime <= 180))
+			else if (Ball.myTime <= 240 && Ball.myTime > 180)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					GameObject gameObject = PoolManager.Spawn("Bird5");
@@ -164,9 +164,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 180) && !(Ball.myTime <= 120))
+			else if (Ball.myTime <= 180 && Ball.myTime > 120)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					GameObject gameObject = PoolManager.Spawn("Bird8");
@@ -180,9 +180,9 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 120) && !(Ball.myTime <= 60))
+			else if (Ball.myTime <= 120 && Ball.myTime > 60)
 			{
-				if (!(Time.time < (float)nextBirth))
+				if (Time.time >= nextBirth)
 				{
 					nextBirth = (int)(Time.time + 3f);
 					GameObject gameObject = PoolManager.Spawn("Bird9");
@@ -196,7 +196,7 @@ public class QTBisdBirth1 : MonoBehaviour
 					}
 				}
 			}
-			else if (!(Ball.myTime > 60) && !(Ball.myTime <= 1) && !(Time.time < (float)nextBirth))
+			else if (Ball.myTime <= 60 && Ball.myTime > 1 && Time.time >= nextBirth)
 			{
 				nextBirth = (int)(Time.time + 3f);
 				GameObject gameObject = PoolManager.Spawn("Bird10");

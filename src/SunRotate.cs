@@ -17,7 +17,7 @@ public class SunRotate : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(Time.timeScale != 1))
+		if (Time.timeScale == 1)
 		{
 			transform.Rotate(Vector3.down * Time.deltaTime * 10f);
 		}

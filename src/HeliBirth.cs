@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Spawns a pooled "Heli" every 12 seconds at this object's x and z, with a random height between

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 using Object = UnityEngine.Object;
 
 /// <summary>
@@ -41,12 +39,12 @@ public class HelicopterAnimantion : MonoBehaviour
 			base.transform.Translate(new Vector3(-1, 0, 0) * Time.deltaTime);
 			// With an empty texture array, both the flipbook and the off-screen despawn are
 			// skipped.
-			if (Extensions.get_length(textures) != 0)
+			if (textures.Length != 0)
 			{
 				// The frame index comes from elapsed time. With a 0.33 s interval and 4 textures,
 				// Time.time 2.0 gives 6, and 6 % 4 = 2.
 				int num = (int)(Time.time / changeInterval);
-				num %= Extensions.get_length(textures);
+				num %= textures.Length;
 				GetComponent<Renderer>().material.mainTexture = textures[num];
 				if (base.transform.position.x < -15f)
 				{

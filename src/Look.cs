@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -86,7 +85,7 @@ public class Look : MonoBehaviour
 			{
 				ScrollCnt++;
 				weponValue = ScrollCnt % 4;
-				Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Value of Scrool: ", ScrollCnt), " Value of Wepon is: "), weponValue));
+				Debug.Log("Value of Scrool: " + ScrollCnt + " Value of Wepon is: " + weponValue);
 
 				switch(weponValue)
 				{

@@ -36,7 +36,7 @@ public class HelicopterAnimantion : MonoBehaviour
 	{
 		if (Time.timeScale == 1)
 		{
-			base.transform.Translate(new Vector3(-1, 0, 0) * Time.deltaTime);
+			base.transform.Translate(Vector3.left * Time.deltaTime);
 			// With an empty texture array, both the flipbook and the off-screen despawn are
 			// skipped.
 			if (textures.Length != 0)

@@ -77,7 +77,7 @@ public class Look : MonoBehaviour
 			mouse_pos.y = mouse_pos.y - object_pos.y;
 			// This is the angle in degrees from the target's screen point to the mouse. A mouse
 			// 100 right and 100 up gives 45, so z becomes -185.
-			angle = Mathf.Atan2(mouse_pos.y, mouse_pos.x) * 57.29578f;
+			angle = Mathf.Atan2(mouse_pos.y, mouse_pos.x) * Mathf.Rad2Deg;
 			base.transform.rotation = Quaternion.Euler(new Vector3(0, 0, angle - 230f));
 			// Either scroll direction advances the weapon. The count wraps through modulo 4, so a
 			// count of 5 selects weapon 1.

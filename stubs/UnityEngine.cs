@@ -219,6 +219,11 @@ namespace UnityEngine
 			get { return new Vector3(0, -1, 0); }
 		}
 
+		public static Vector3 left
+		{
+			get { return new Vector3(-1, 0, 0); }
+		}
+
 		public static Vector3 operator +(Vector3 a, Vector3 b)
 		{
 			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -312,6 +317,8 @@ namespace UnityEngine
 	/// </summary>
 	public static class Mathf
 	{
+		public const float Rad2Deg = 57.29578f;
+
 		public static float Atan2(float y, float x)
 		{
 			return (float)Math.Atan2(y, x);

@@ -98,8 +98,8 @@ public class MainScreen : MonoBehaviour
 		Ball.myTime = 600;
 		Ball.levelCnt = 1;
 		BirdAnimation.scrCnt = 0;
- 		Loading.active = true;
- 		Application.LoadLevel(2);
+		Loading.active = true;
+		Application.LoadLevel(2);
 	}
 
 	public virtual void Main()

@@ -6,7 +6,8 @@ using Object = UnityEngine.Object;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One short test a job, through the start as a player drives it, then the rules the jobs rest on.
+/// One short test for each thing the game does, through the start as a player drives it, then the
+/// rules those rest on.
 /// Each test begins from a fresh start.
 /// </summary>
 public class GameTests
